@@ -36,13 +36,13 @@ namespace Modules1
 
             // Needs the IMyView mapping from RegisterTypesAndServices, otherwise Unity cannot
             // build an interface.
-            IMyView v = container.Resolve<IMyView>();
+            IMyView view = container.Resolve<IMyView>();
 
-            IRegion messageRegion = regionManager.Regions["MainRegion"];
+            IRegion mainRegion = regionManager.Regions["MainRegion"];
             // Passing true gives the view its own scoped region manager, so regions inside it do
             // not clash with global names.
-            var r = messageRegion.Add(v, "test", true);
-            messageRegion.Activate(v);
+            var r = mainRegion.Add(view, "test", true);
+            mainRegion.Activate(view);
             }        
 
         protected void RegisterTypesAndServices()
