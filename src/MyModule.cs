@@ -41,7 +41,7 @@ namespace Modules1
             IRegion mainRegion = regionManager.Regions["MainRegion"];
             // Passing true gives the view its own scoped region manager, so regions inside it do
             // not clash with global names.
-            var r = mainRegion.Add(view, "test", true);
+            mainRegion.Add(view, "test", true);
             mainRegion.Activate(view);
             }        
 
