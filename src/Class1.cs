@@ -1,7 +1,7 @@
 namespace Modules1
 {
     /// <summary>
-    /// Nothing in the shown code references this type; constructor takes no action.
+    /// Nothing in the module references this type; its constructor does nothing.
     /// </summary>
     public class Class1
     {
